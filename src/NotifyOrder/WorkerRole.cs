@@ -34,7 +34,7 @@ namespace NotifyOrder
             RoleManager.WriteToLog("Information", "Received inbound message " + e.Message.ContentAsString());
 
             // do something hard
-            System.Threading.Thread.Sleep(10000);
+            Thread.Sleep(10000);
 
             // Move message to queue2
             QueueManager.SendMessage(e.Message);
